@@ -242,6 +242,7 @@ namespace ListControls
                 buffer = new Bitmap(ClientSize.Width - scrollBarWidth - 1, ClientSize.Height - 2);
             }
             scrollBar.Maximum = items.Count - 1;
+            scrollBar.Minimum = Math.Min(0, scrollBar.Maximum); // Back to 0 once an empty list has taken it to -1.
         }
 
         /// <summary>
