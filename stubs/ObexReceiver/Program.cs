@@ -44,6 +44,11 @@ namespace ObexReceiver
             byte[] packet;
             while ((packet = ReadPacket(stream)) != null)
             {
+                if (packet.Length > PacketSize)
+                {
+                    stream.Write(new byte[] { 0xC0, 0, 3 }, 0, 3); // Bad Request: larger than this side takes
+                    continue;
+                }
                 byte[] answer = { 0xA0, 0, 3 };
                 switch (packet[0])
                 {
