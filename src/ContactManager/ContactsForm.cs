@@ -86,7 +86,7 @@ namespace ContactManager
             this.menuItemExit.Text = "Exit";
             this.menuItemExit.Click += new System.EventHandler(this.menuItemExit_Click);
 
-            // List of contacts
+            // List of contacts: sized before it is docked, as the list's buffer can't be 0 by 0.
             this.ContactList.Size = new System.Drawing.Size(176, 180);
             this.ContactList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ContactList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ContactList_KeyDown);
