@@ -40,8 +40,8 @@ namespace HotKeyInterop
         /// <param name="vk">The vk.</param>
         public static void ReplaceHotKey(IntPtr hWnd, int iID, int vk)
         {
-            UnregisterFunc1(HotKeyModifiers.None, 114);
-            RegisterHotKey(hWnd, 114, HotKeyModifiers.None, 114);  
+            UnregisterFunc1(HotKeyModifiers.None, vk);
+            RegisterHotKey(hWnd, iID, HotKeyModifiers.None, vk);  
         }
     }
 }
