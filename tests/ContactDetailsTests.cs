@@ -54,14 +54,18 @@ namespace ContactManager.Tests
                     details.FirstNameBox.Text = "Nobody";
                     details.MobilePhoneBox.Text = " ";
                     Done(details);
+                    details.MobilePhoneBox.Text = "5553001";
+                    details.WebPageBox.Text = "exa mple.org";
+                    Done(details);
                     stillOpen = details.Visible;
                     details.Menu.MenuItems[1].PerformClick();
                 }),
-                Ui.Answer(messages), Ui.Answer(messages));
+                Ui.Answer(messages), Ui.Answer(messages), Ui.Answer(messages));
 
             Assert.True(stillOpen);
-            Assert.Equal(2, messages.Count);
+            Assert.Equal(3, messages.Count);
             Assert.NotEqual(messages[0], messages[1]);
+            Assert.StartsWith("Invalid URI", messages[2]);
             Assert.Equal(before, Ui.Stored().Count);
             form.Close();
         }

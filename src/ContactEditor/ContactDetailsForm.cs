@@ -323,13 +323,14 @@ namespace ContactEditor
 
           DialogResult = DialogResult.OK;
         }
-        catch (System.Exception)
+        catch (System.Exception ex)
         {
-          DialogResult = DialogResult.Cancel;
+          MessageBox.Show(ex.Message);
         }
         finally
         {
-          Close();
+          if (DialogResult == DialogResult.OK)
+            Close();
         }
         
         return;
