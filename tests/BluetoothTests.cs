@@ -35,7 +35,7 @@ namespace ContactManager.Tests
             using (Process phone = Process.Start(start))
             {
                 phone.StandardOutput.ReadLine();
-                Environment.SetEnvironmentVariable("BLUETOOTH_DEVICES", "Phone=" + port + ";Tablet=" + FreePort());
+                Environment.SetEnvironmentVariable("BLUETOOTH_DEVICES", "Phone=" + port + ";Tablet=" + port);
                 var contact = Ui.AddContact("Blue", "5557000");
                 contact.LastName = "Tooth";
                 contact.HomeTelephoneNumber = "5557001";
@@ -50,12 +50,17 @@ namespace ContactManager.Tests
                     {
                         devices = sender.DeviceList.Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
                         sender.Menu.MenuItems[0].PerformClick();
+                        File.Delete(Path.Combine(inbox, "Blue Tooth.vcf"));
+                        sender.DeviceList.Items[0].Selected = false;
+                        sender.DeviceList.Items[1].Selected = true;
+                        sender.Menu.MenuItems[0].PerformClick();
                     }),
-                    Ui.Answer(messages, "No"));
+                    Ui.Answer(messages, "Yes"), Ui.Answer(messages, "No"));
                 phone.Kill();
 
                 Assert.Equal(new[] { "Phone", "Tablet" }, devices);
-                Assert.StartsWith("vCard sent successfully!", messages.Single());
+                Assert.Equal(2, messages.Count);
+                Assert.All(messages, message => Assert.StartsWith("vCard sent successfully!", message));
                 Assert.Equal("BEGIN:VCARD\r\nVERSION:2.1\r\nN:Tooth;Blue\r\nFN:Blue Tooth\r\nTEL;HOME;VOICE:5557001\r\nTEL;CELL;VOICE:5557000\r\n"
                     + "EMAIL;INTERNET:" + contact.Email1Address + "\r\nEND:VCARD\r\n", File.ReadAllText(Path.Combine(inbox, "Blue Tooth.vcf")));
                 Assert.Empty(Directory.GetFiles(@"\Temp", "*.vcf"));

@@ -26,6 +26,8 @@ namespace BluetoothSender
 
         private BluetoothDeviceInfo[] devices = null;
 
+        private System.Collections.Generic.List<string> sentFiles = new System.Collections.Generic.List<string>();
+
         public int ConnectionId = 1;
         #endregion
 
@@ -211,6 +213,7 @@ namespace BluetoothSender
         /// </summary>
         private void Form1_Closed(object sender, System.EventArgs e)
         {
+            foreach (string filePath in sentFiles) { File.Delete(filePath); } // Delete the sent vCards, kept until now for another device
         }
  
 
@@ -309,7 +312,7 @@ namespace BluetoothSender
                         fullPath = fi.FullName;
                         PutFile(session, fullPath);
 
-                        File.Delete(fullPath); // Delete the local copy once it is sent
+                        sentFiles.Add(fullPath);
                         
                     }
                 }
