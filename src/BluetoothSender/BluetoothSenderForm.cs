@@ -195,6 +195,7 @@ namespace BluetoothSender
                 DeviceList.Items[0].Selected = true;
                 lblStatus.Text = "";
             }
+            bluetoothClient.Close();
             bluetoothClient = null; // Release the client
         }
 
@@ -282,6 +283,7 @@ namespace BluetoothSender
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Exclamation,
                         MessageBoxDefaultButton.Button1);
+                if (bluetoothClient != null) { bluetoothClient.Close(); }
                 bluetoothClient = null; // Reset client.
                 networkStream = null; // Reset stream.
                 return;

@@ -229,6 +229,7 @@ namespace ListControls
             visibleItems = size.Height / ItemHeight; // Determine the number of visible items on the screen.
             scrollBar.Bounds = new System.Drawing.Rectangle(ClientSize.Width - scrollBarWidth, 0, scrollBarWidth, ClientSize.Height); // VScrollBar Boundaries.
 
+            if (buffer != null) { buffer.Dispose(); }
             if (items.Count <= visibleItems)
             {
                 scrollBar.Visible = false; // If the items are within the boundaries of the control, then we dont need the scroll bar.
