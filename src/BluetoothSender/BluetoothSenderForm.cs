@@ -142,7 +142,7 @@ namespace BluetoothSender
         {
             
             // Status popup
-            k.ProgressForm progressForm = new k.ProgressForm();
+            ProgressForms.ProgressForm progressForm = new ProgressForms.ProgressForm();
             progressForm.Owner = this;
             progressForm.lblStatus.Text = "";
             progressForm.Show();

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace k
+namespace ProgressForms
 {
     /// <summary>
     /// Status popup shown while a task runs.
