@@ -95,8 +95,6 @@ namespace ContactEditor
     #region Fill the Form With the Contact Information
     public void PopulateFromContact()
     {
-      var year = 1900;
-
       FirstNameBox.Text = SourceContact.FirstName;
       LastNameBox.Text = SourceContact.LastName;
       HomePhoneBox.Text = SourceContact.HomeTelephoneNumber;
@@ -124,18 +122,12 @@ namespace ContactEditor
       Im1Box.Text = SourceContact.IM1Address;
       Im2Box.Text = SourceContact.IM2Address;
 
-      var date = SourceContact.Birthday;
-      year = date.Year;
-
-      if (year > 1900)
+      if (SourceContact.Birthday.Year > 1900)
         BirthdayPicker.Value = SourceContact.Birthday;
       else
         BirthdayPicker.Value = new DateTime(1900,1,1);
 
-      date = SourceContact.Anniversary;
-      year = date.Year;
-
-      if (year > 1900)
+      if (SourceContact.Anniversary.Year > 1900)
         AnniversaryPicker.Value = SourceContact.Anniversary;
       else
         AnniversaryPicker.Value = new DateTime(1900, 1, 1);
@@ -226,7 +218,7 @@ namespace ContactEditor
       string mobilePhone = MobilePhoneBox.Text.Trim();
       string workPhone = WorkPhoneBox.Text.Trim();
 
-      while (firstName.Length > 0 || lastName.Length > 0)
+      if (firstName.Length > 0 || lastName.Length > 0)
       {
         if (homePhone.Length == 0 && mobilePhone.Length == 0 && workPhone.Length == 0)
         {
@@ -280,8 +272,6 @@ namespace ContactEditor
 
           if (date.CompareTo(DateTime.Today) <= 0)
           {
-            date = BirthdayPicker.Value;
-            
             if (date.Year > 1900)
               TargetContact.Birthday = BirthdayPicker.Value;
           }
@@ -405,7 +395,7 @@ namespace ContactEditor
       //Checking if keyboard is use alpha; if so, bring the
       //text box to front and move the letter pressed to the
       //text box:
-      if ((e.KeyValue >= 65) && (e.KeyValue <= 90))
+      if ((e.KeyValue >= (int)Keys.A) && (e.KeyValue <= (int)Keys.Z))
       {
         CompanyComboBox.SendToBack();
         CompanyNameBox.Show();
@@ -498,11 +488,7 @@ namespace ContactEditor
 
       try
       {
-        IPOutlookItemCollection companies;
-
-        IPOutlookItemCollection allItems = ContactFolder.Items;
-
-        companies = allItems.Restrict(StringDecoder.DecodeBase64("WwBDAG8AbQBwAGEAbgB5AE4AYQBtAGUAXQAgADwAPgAgACIAIgA="));
+        IPOutlookItemCollection companies = ContactFolder.Items.Restrict(StringDecoder.DecodeBase64("WwBDAG8AbQBwAGEAbgB5AE4AYQBtAGUAXQAgADwAPgAgACIAIgA="));
 
         var count = companies.Count;
         
