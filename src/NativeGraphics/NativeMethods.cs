@@ -43,7 +43,7 @@ namespace NativeGraphics
 			public ushort Alpha;
 			
 			public TriVertex(int x, int y, Color color) :
-			    this(x, y, (ushort)color.R, (ushort)color.G,(ushort)color.B,(ushort)color.A)
+			    this(x, y, color.R, color.G, color.B, color.A)
 			{
 			}
 
