@@ -306,12 +306,8 @@ namespace BluetoothSender
                  
                     foreach (string filePath in files)
                     {
-                        string fullPath;
-                     
                         // Send each vCard file
-
-                        FileInfo fi = new FileInfo(filePath);
-                        fullPath = fi.FullName;
+                        string fullPath = new FileInfo(filePath).FullName;
                         PutFile(session, fullPath);
 
                         sentFiles.Add(fullPath);

@@ -172,10 +172,7 @@ namespace ListControls
         ///
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            Keys key; // Variable to hold the key press.
-            key = e.KeyCode; // Determine what key was pressed.
-
-            switch (key)
+            switch (e.KeyCode) // Determine what key was pressed.
             {
                 case Keys.Down: // Down Arrow button pressed.
                     if (GetSelectedIndex() < scrollBar.Maximum) // If the selected index is less than the maximum.
@@ -224,9 +221,7 @@ namespace ListControls
 
         protected override void OnResize(EventArgs e)
         {
-            int visibleItems;
-            Size size = ClientSize;
-            visibleItems = size.Height / ItemHeight; // Determine the number of visible items on the screen.
+            int visibleItems = ClientSize.Height / ItemHeight; // Determine the number of visible items on the screen.
             scrollBar.Bounds = new System.Drawing.Rectangle(ClientSize.Width - scrollBarWidth, 0, scrollBarWidth, ClientSize.Height); // VScrollBar Boundaries.
 
             if (buffer != null) { buffer.Dispose(); }
