@@ -14,8 +14,8 @@ namespace BluetoothSender
         #region VARIABLES
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.MainMenu mainMenu1;
-        private System.Windows.Forms.MenuItem menuItem1;
-        private System.Windows.Forms.MenuItem menuItem2;
+        private System.Windows.Forms.MenuItem menuItemSend;
+        private System.Windows.Forms.MenuItem menuItemCancel;
         public System.Windows.Forms.ListView DeviceList;
         private System.Windows.Forms.Label lblStatus;
 
@@ -65,19 +65,19 @@ namespace BluetoothSender
         private void InitializeComponent()
         {
             this.mainMenu1 = new System.Windows.Forms.MainMenu();
-            this.menuItem1 = new System.Windows.Forms.MenuItem();
-            this.menuItem2 = new System.Windows.Forms.MenuItem();
+            this.menuItemSend = new System.Windows.Forms.MenuItem();
+            this.menuItemCancel = new System.Windows.Forms.MenuItem();
             this.DeviceList = new System.Windows.Forms.ListView();
             this.lblStatus = new System.Windows.Forms.Label();
             this.SuspendLayout();
 
             // Options and functionality of the main menu.
-            this.mainMenu1.MenuItems.Add(this.menuItem1);
-            this.mainMenu1.MenuItems.Add(this.menuItem2);
-            this.menuItem1.Text = "Send"; // Send button
-            this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
-            this.menuItem2.Text = ""; // Cancel button
-            this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click);
+            this.mainMenu1.MenuItems.Add(this.menuItemSend);
+            this.mainMenu1.MenuItems.Add(this.menuItemCancel);
+            this.menuItemSend.Text = "Send"; // Send button
+            this.menuItemSend.Click += new System.EventHandler(this.menuItemSend_Click);
+            this.menuItemCancel.Text = ""; // Cancel button
+            this.menuItemCancel.Click += new System.EventHandler(this.menuItemCancel_Click);
 
             // List of devices
             this.DeviceList.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
@@ -116,10 +116,10 @@ namespace BluetoothSender
             this.Menu = this.mainMenu1;
             this.Name = StringDecoder.DecodeBase64("TwBiAGUAeABGAG8AcgBtAA==");
             this.Text = StringDecoder.DecodeBase64("UwBlAG4AZAAgAEMAbwBuAHQAYQBjAHQA");
-            this.Load += new System.EventHandler(this.Form1_Load);
-            this.Closed += new System.EventHandler(this.Form1_Closed);
-            this.Disposed += new System.EventHandler(this.Form1_Disposed);
-            this.Activated += new System.EventHandler(this.Form1_Activated);
+            this.Load += new System.EventHandler(this.BluetoothSenderForm_Load);
+            this.Closed += new System.EventHandler(this.BluetoothSenderForm_Closed);
+            this.Disposed += new System.EventHandler(this.BluetoothSenderForm_Disposed);
+            this.Activated += new System.EventHandler(this.BluetoothSenderForm_Activated);
             this.ResumeLayout(false);
 
         }
@@ -127,7 +127,7 @@ namespace BluetoothSender
         /// <summary>
         /// Ensures that the form colors adhere to WM systemColors
         /// </summary>
-        private void Form1_Activated(object sender, System.EventArgs e)
+        private void BluetoothSenderForm_Activated(object sender, System.EventArgs e)
         {
             // Reset form colors
             this.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -138,7 +138,7 @@ namespace BluetoothSender
         /// <summary>
         /// Define actions to be carried out when form is loaded
         /// </summary>
-        private void Form1_Load(object sender, System.EventArgs e)
+        private void BluetoothSenderForm_Load(object sender, System.EventArgs e)
         {
             
             // Status popup
@@ -177,7 +177,7 @@ namespace BluetoothSender
                 
                 MessageBox.Show("Unable to search for a Bluetooth Device!", "Device Search Failed", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 lblStatus.Text = "";
-                menuItem1.Enabled = false; // Disable the send button
+                menuItemSend.Enabled = false; // Disable the send button
                 
                 bluetoothClient = null; // Release the client
                 devices = null; // Reset devices
@@ -187,7 +187,7 @@ namespace BluetoothSender
             foreach (BluetoothDeviceInfo tmpDevice in devices) { DeviceList.Items.Add(new ListViewItem(tmpDevice.DeviceName)); } // Add to list
             if (DeviceList.Items.Count == 0) //No devices
             {
-                menuItem1.Enabled = false; // Disable Send Button
+                menuItemSend.Enabled = false; // Disable Send Button
                 lblStatus.Text = "No Device Found!"; // No devices
             }
             else
@@ -204,7 +204,7 @@ namespace BluetoothSender
         /// <summary>
         /// This function will close the form.
         /// </summary>
-        private void menuItem2_Click(object sender, System.EventArgs e)
+        private void menuItemCancel_Click(object sender, System.EventArgs e)
         {
             Close();
         }
@@ -212,7 +212,7 @@ namespace BluetoothSender
         /// <summary>
         /// Form close function.
         /// </summary>
-        private void Form1_Closed(object sender, System.EventArgs e)
+        private void BluetoothSenderForm_Closed(object sender, System.EventArgs e)
         {
             foreach (string filePath in sentFiles) { File.Delete(filePath); } // Delete the sent vCards, kept until now for another device
         }
@@ -225,7 +225,7 @@ namespace BluetoothSender
         /// bluetoothClient = bluetooth client.
         /// </summary>
         ///
-        private void Form1_Disposed(object sender, System.EventArgs e)
+        private void BluetoothSenderForm_Disposed(object sender, System.EventArgs e)
         {
             //Release resources
             if (networkStream != null) { networkStream.Close(); }
@@ -241,7 +241,7 @@ namespace BluetoothSender
         /// This function will send the virtual card information using Obex to the selected device.
         /// </summary>
 
-        private void menuItem1_Click(object sender, System.EventArgs e)
+        private void menuItemSend_Click(object sender, System.EventArgs e)
         {
             int selectedIndex = 0;
             BluetoothAddress addr = null;
